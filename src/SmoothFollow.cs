@@ -5,6 +5,12 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public partial class SmoothFollow : MonoBehaviour {
+    public Transform target;
+    public float distance;
+    public float height;
+    public float heightDamping;
+    public float rotationDamping;
+    
     /// <summary>
     /// Smooth follow constructor.
     /// </summary>

@@ -5,6 +5,10 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public partial class SmoothLookAt : MonoBehaviour {
+    public Transform target;
+    public float damping;
+    public bool smooth;
+    
     /// <summary>
     /// Lates the update.
     /// </summary>
