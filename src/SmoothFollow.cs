@@ -22,7 +22,7 @@ public partial class SmoothFollow : MonoBehaviour {
     }
     
     /// <summary>
-    /// Lates the update.
+    /// Runs late in each frame.
     /// </summary>
     public virtual void LateUpdate () {
         if (!this.target) {

@@ -10,7 +10,7 @@ public partial class SmoothLookAt : MonoBehaviour {
     public bool smooth;
     
     /// <summary>
-    /// Lates the update.
+    /// Runs late in each frame.
     /// </summary>
     public virtual void LateUpdate () {
         if (!this.target) {
@@ -42,7 +42,7 @@ public partial class SmoothLookAt : MonoBehaviour {
     }
     
     /// <summary>
-    /// Mains this instance.
+    /// Main function.
     /// </summary>
     public virtual void Main () {
     }
